@@ -1,0 +1,6 @@
+public enum EHideState { Unhided, Hided }
+
+public class HeroController : BaseBehaviour
+{
+	public EHideState HideState;
+}

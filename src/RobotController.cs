@@ -1,0 +1,6 @@
+public class RobotController : BaseBehaviour
+{
+	public enum EState { Working, NoEnergy }
+
+	public EState State;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class StoreData
+{
+	public float GetFloat(string key, float defaultValue)
+	{
+		return PlayerPrefs.GetFloat(key, defaultValue);
+	}
+}
