@@ -29,10 +29,7 @@ public class AppRoot : MonoBehaviour
 			OnHumanIteract?.Invoke(this, new HumanIteractionArgs(HumanIteractionArgs.EIteractionType.OnMouseDown, Input.mousePosition));
 
 		if (SceneState?.State == StateBase.ESubState.Exiting)
-		{
 			SceneManager.LoadScene(LevelToLoad);
-			SceneState = null;
-		}
 	}
 
 	public void OnUIAction(string sender, object data)
