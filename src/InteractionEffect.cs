@@ -14,7 +14,7 @@ public class InteractionEffect : BaseBehaviour
         // the delay is zero.
         if (GetComponent<ParticleSystem>() != null)
         {
-            particleTime = GetComponent<ParticleSystem>().time;
+            particleTime = GetComponent<ParticleSystem>().main.duration;
         }
 
         if (GetComponent<AudioSource>() != null)

@@ -66,7 +66,7 @@ public class GameTests
 	{
 		Scene();
 		if (particleTime > 0)
-			Add<ParticleSystem>("Effect").time = particleTime;
+			Add<ParticleSystem>("Effect").main.duration = particleTime;
 		if (audioTime > 0)
 			Add<AudioSource>("Effect").clip = new AudioClip { length = audioTime };
 		Add<InteractionEffect>("Effect");
