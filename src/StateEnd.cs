@@ -16,7 +16,7 @@ public class StateEnd : StateBase
         AppRoot.Instance.MainHero = new Hero();
         AppRoot.Instance.MainHero.Awake();
 
-        AppRoot.Instance.OnHumanIteract += new HumanIteractionHandler(HandleOnHumanIteract);
+        AppRoot.Instance.OnHumanIteract += HandleOnHumanIteract;
     }
     private void HandleOnHumanIteract(object source, HumanIteractionArgs e)
     {
