@@ -17,7 +17,7 @@ public class OxygenHeroBaloon : BaseBehaviour {
 		base.Start ();
 		// Takes the level saved under the previous level's number, clamped to 0..1 by the setter.
 		if (!ignoreGlobalOxygen)
-			Value = AppRoot.Instance.StoreData.GetFloat ("OxygenLevel " + (AppRoot.GetCurrentLevel () - 1).ToString (), Constants.OxygenDefaultLevel);
+			Value = AppRoot.Instance.StoreData.GetFloat ("OxygenLevel " + (AppRoot.GetCurrentLevel () - 1), Constants.OxygenDefaultLevel);
 	}
 
 	protected override void GameFixedUpdate () {
