@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class OxygenHeroBaloon : BaseBehaviour {
 
 	public bool ignoreGlobalOxygen = true;
-	public float mValue = 1f;
+	public float mValue = Constants.OxygenDefaultLevel;
 	public float oxygenTime = 30f;
 
 	#region BaseBehaviour implementation
